@@ -1,0 +1,8 @@
+namespace PrinoVex.Gadgets 
+{
+    public enum Choice
+    {
+        YESNO,YES,NO,OK
+    }
+
+}
