@@ -6,11 +6,11 @@ namespace PrinoVex.ExportImportMigration
     public partial class AboutUs : Form
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Label lblProductName;
+        internal System.Windows.Forms.Label lblProductName;
         private System.Windows.Forms.Label lblCopyright;
         private System.Windows.Forms.Button btnOk;
-        private System.Windows.Forms.LinkLabel lblLink;
-        private System.Windows.Forms.Label lblVerison;
+        internal System.Windows.Forms.LinkLabel lblLink;
+        internal System.Windows.Forms.Label lblVerison;
 
         public AboutUs()
         {
@@ -26,12 +26,11 @@ namespace PrinoVex.ExportImportMigration
         }
 
         /// <summary>
-        /// Starts iexplore.exe by name instead of the default browser. Process.Start throws if that
-        /// program cannot be found, and nothing here catches it.
+        /// Opens the product's site with the default browser.
         /// </summary>
         private void lblLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("iexplore.exe", "http://www.vendor-site.example");
+            System.Diagnostics.Process.Start("http://www.vendor-site.example");
         }
 
         protected override void Dispose(bool disposing)

@@ -773,11 +773,11 @@ namespace PrinoVex.ExportImportMigration
             try
             {
                 m_objStatusReport.grdvwCurrent.Rows.Add(strMailBoxName,
-                    Image.FromFile(Application.StartupPath + @"\Images\pending.gif"),
-                    Image.FromFile(Application.StartupPath + @"\Images\pending.gif"),
-                    Image.FromFile(Application.StartupPath + @"\Images\pending.gif"),
-                    Image.FromFile(Application.StartupPath + @"\Images\pending.gif"),
-                    Image.FromFile(Application.StartupPath + @"\Images\pending.gif"));
+                    Image.FromFile(Application.StartupPath + "/Images/pending.gif"),
+                    Image.FromFile(Application.StartupPath + "/Images/pending.gif"),
+                    Image.FromFile(Application.StartupPath + "/Images/pending.gif"),
+                    Image.FromFile(Application.StartupPath + "/Images/pending.gif"),
+                    Image.FromFile(Application.StartupPath + "/Images/pending.gif"));
             }
             catch (Exception ex)
             {
@@ -802,11 +802,11 @@ namespace PrinoVex.ExportImportMigration
                         switch (p_strStatus)
                         {
                             case "Processing":
-                                objRow.Cells[1].Value = Image.FromFile(Application.StartupPath + @"\Images\Processing_bar.gif");
+                                objRow.Cells[1].Value = Image.FromFile(Application.StartupPath + "/Images/Processing_bar.gif");
                                 break;
 
                             case "Completed":
-                                objRow.Cells[1].Value = Image.FromFile(Application.StartupPath + @"\Images\Complete.gif");
+                                objRow.Cells[1].Value = Image.FromFile(Application.StartupPath + "/Images/Complete.gif");
                                 break;
 
                             default:
@@ -839,11 +839,11 @@ namespace PrinoVex.ExportImportMigration
                         switch (p_strStatus)
                         {
                             case "Processing":
-                                objRow.Cells[2].Value = Image.FromFile(Application.StartupPath + @"\Images\Processing_bar.gif");
+                                objRow.Cells[2].Value = Image.FromFile(Application.StartupPath + "/Images/Processing_bar.gif");
                                 break;
 
                             case "Completed":
-                                objRow.Cells[2].Value = Image.FromFile(Application.StartupPath + @"\Images\Complete.gif");
+                                objRow.Cells[2].Value = Image.FromFile(Application.StartupPath + "/Images/Complete.gif");
                                 break;
 
                             default:
@@ -870,11 +870,11 @@ namespace PrinoVex.ExportImportMigration
                         switch (p_strStatus)
                         {
                             case "Processing":
-                                objRow.Cells[3].Value = Image.FromFile(Application.StartupPath + @"\Images\Processing_bar.gif");
+                                objRow.Cells[3].Value = Image.FromFile(Application.StartupPath + "/Images/Processing_bar.gif");
                                 break;
 
                             case "Completed":
-                                objRow.Cells[3].Value = Image.FromFile(Application.StartupPath + @"\Images\Complete.gif");
+                                objRow.Cells[3].Value = Image.FromFile(Application.StartupPath + "/Images/Complete.gif");
                                 break;
 
                             default:
@@ -907,11 +907,11 @@ namespace PrinoVex.ExportImportMigration
                         switch (p_strStatus)
                         {
                             case "Processing":
-                                objRow.Cells[4].Value = Image.FromFile(Application.StartupPath + @"\Images\Processing_bar.gif");
+                                objRow.Cells[4].Value = Image.FromFile(Application.StartupPath + "/Images/Processing_bar.gif");
                                 break;
 
                             case "Completed":
-                                objRow.Cells[4].Value = Image.FromFile(Application.StartupPath + @"\Images\Complete.gif");
+                                objRow.Cells[4].Value = Image.FromFile(Application.StartupPath + "/Images/Complete.gif");
                                 break;
 
                             default:
@@ -945,11 +945,11 @@ namespace PrinoVex.ExportImportMigration
                         switch (p_strStatus)
                         {
                             case "Processing":
-                                objRow.Cells[5].Value = Image.FromFile(Application.StartupPath + @"\Images\Processing_bar.gif");
+                                objRow.Cells[5].Value = Image.FromFile(Application.StartupPath + "/Images/Processing_bar.gif");
                                 break;
 
                             case "Completed":
-                                objRow.Cells[5].Value = Image.FromFile(Application.StartupPath + @"\Images\Complete.gif");
+                                objRow.Cells[5].Value = Image.FromFile(Application.StartupPath + "/Images/Complete.gif");
                                 break;
 
                             default:
@@ -982,11 +982,11 @@ namespace PrinoVex.ExportImportMigration
                         switch (p_strStatus)
                         {
                             case "Processing":
-                                objRow.Cells[6].Value = Image.FromFile(Application.StartupPath + @"\Images\Processing_bar.gif");
+                                objRow.Cells[6].Value = Image.FromFile(Application.StartupPath + "/Images/Processing_bar.gif");
                                 break;
 
                             case "Completed":
-                                objRow.Cells[6].Value = Image.FromFile(Application.StartupPath + @"\Images\Complete.gif");
+                                objRow.Cells[6].Value = Image.FromFile(Application.StartupPath + "/Images/Complete.gif");
                                 break;
 
                             default:
@@ -1241,7 +1241,7 @@ namespace PrinoVex.ExportImportMigration
                     // Getting Default Message Class APT-2596 Changes
                     m_messageClassFilter = ConfigurationManager.AppSettings["CompactMessageClass"];
 
-                    // Splitting "IPM.IPM.Note" and "IPM.Note" by Comma
+                    // Splitting the archived stubs' classes, such as 'IPM.Note.Compact', by Comma
                     lstMessageClasses = m_messageClassFilter.Split(',');
 
                     foreach (string strItem in lstMessageClasses)

@@ -70,8 +70,8 @@ namespace PrinoVex.ExportImportMigration
         private int iflgdeserialize = 0;
         string m_strRdDSrzStore;
 
-        private Serialization m_objrdDSrzStore;
-        Serialization obj_wrtSrzStore;
+        private SerializationImport m_objrdDSrzStore;
+        SerializationImport obj_wrtSrzStore;
         string strSrzFilename = "SerializationExport.txt";
 
         // Default item types of mailbox folders
@@ -108,6 +108,8 @@ namespace PrinoVex.ExportImportMigration
             InitializeComponent();
             m_objMainForm = p_objMainForm;
             m_bIsDemoVersion = p_bIsDemoVersion;
+            // A new export page starts a new date filter page: the kept one has another mailbox list
+            m_objMainForm.m_flagDateFilter = 0;
             log4net.Config.XmlConfigurator.Configure();
             m_objLogFile.Debug("--------------------------- ExportToPstUsrCntrl Class -----------------------------");
             Application.DoEvents();
@@ -328,7 +330,7 @@ namespace PrinoVex.ExportImportMigration
                 Application.DoEvents();
 
                 //storing the details in a serializable object
-                obj_wrtSrzStore = new Serialization();
+                obj_wrtSrzStore = new SerializationImport();
                 obj_wrtSrzStore.StrSrzServerName = m_strServerName;
                 obj_wrtSrzStore.StrSrzUserName = m_strExchUserName;
                 obj_wrtSrzStore.StrSrzDomainName = m_strFullDomainName;
@@ -751,12 +753,12 @@ namespace PrinoVex.ExportImportMigration
             {
                 m_objStatusReport.grdvwCurrent.Rows.Add(new object[]
                 {strMailBoxName,
-                    Image.FromFile(Application.StartupPath+ "\\Images\\pending.gif"),
-                     Image.FromFile(Application.StartupPath+ "\\Images\\pending.gif"),
-                     Image.FromFile(Application.StartupPath+ "\\Images\\pending.gif"),
-                      Image.FromFile(Application.StartupPath+ "\\Images\\pending.gif"),
-                       Image.FromFile(Application.StartupPath+ "\\Images\\pending.gif"),
-                       Image.FromFile(Application.StartupPath+ "\\Images\\pending.gif")
+                    Image.FromFile(Application.StartupPath+ "/Images/pending.gif"),
+                     Image.FromFile(Application.StartupPath+ "/Images/pending.gif"),
+                     Image.FromFile(Application.StartupPath+ "/Images/pending.gif"),
+                      Image.FromFile(Application.StartupPath+ "/Images/pending.gif"),
+                       Image.FromFile(Application.StartupPath+ "/Images/pending.gif"),
+                       Image.FromFile(Application.StartupPath+ "/Images/pending.gif")
                 });
             }
             catch (Exception ex)
@@ -945,11 +947,11 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objLogFile.Error("file exists:" + FilePath);
 
-                    m_objrdDSrzStore = new Serialization();
+                    m_objrdDSrzStore = new SerializationImport();
                     this.txtServerName.AutoCompleteSource = AutoCompleteSource.CustomSource;
                     this.txtServerName.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                     AutoCompleteStringCollection autotxtBxServer = new AutoCompleteStringCollection();
-                    m_objrdDSrzStore = new Serialization();
+                    m_objrdDSrzStore = new SerializationImport();
                     FileStream readerFileStream = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
                     BinaryReader binaryreader = new BinaryReader(readerFileStream);
                     try
@@ -996,6 +998,65 @@ namespace PrinoVex.ExportImportMigration
             }
         
         }
+        /// <summary>
+        /// Asks for the folder of the PST files, shows the status report with a row per mailbox and
+        /// exports each mailbox with its own ExportToPst off the UI thread.
+        /// </summary>
+        /// <param name="p_objDateFilter">The date filter page that holds the choices</param>
+        public void exportMailboxes(UsrCntl_DateFilter p_objDateFilter)
+        {
+            try
+            {
+                if (folderBrowserdlg.ShowDialog() != DialogResult.OK)
+                    return;
+                m_strPathToSave = folderBrowserdlg.SelectedPath;
+                m_objStatusReport = new StatusReport();
+                m_objStatusReport.Show();
+                this.Enabled = false;
+                m_siNumBusy = arrMailBoxes.Count;
+                doneEvent = new ManualResetEvent(false);
+                foreach (string strMailBox in arrMailBoxes)
+                {
+                    addInitialRow(strMailBox);
+                    ExportToPst objExportToPst = new ExportToPst(m_objStatusReport);
+                    p_objDateFilter.setChoices(objExportToPst);
+                    bool bAllowDumpsterItems = p_objDateFilter.AllowDumpsterItems;
+                    ThreadPool.QueueUserWorkItem(delegate
+                    {
+                        objExportToPst.convertMailboxToPst(strMailBox, m_strPathToSave, m_strServerName, bAllowDumpsterItems);
+                        if (Interlocked.Decrement(ref m_siNumBusy) == 0)
+                            doneEvent.Set();
+                    });
+                }
+                ThreadPool.QueueUserWorkItem(delegate { finishExport(); });
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error("ExportToPstUsrCntrl class exportMailboxes() : " + ex.Message);
+                m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
+            }
+        }
+
+        /// <summary>
+        /// When all exports are done, the rows still pending become Error rows and OK is enabled
+        /// </summary>
+        private void finishExport()
+        {
+            try
+            {
+                doneEvent.WaitOne();
+                if ((int)m_objStatusReport.Invoke(new CheckDataGridStatus(checkDataGridStatus)) > 0)
+                    m_objStatusReport.Invoke(new AddPendingRowsToFinalReport(addErrorRowsToFinalGridView));
+                m_objStatusReport.Invoke(new EnableOkBtn(enableStatusOkBtn));
+                m_objStatusReport.Invoke(new EnableForm(enableParentForm));
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error("ExportToPstUsrCntrl class finishExport() : " + ex.Message);
+                m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
+            }
+        }
+
         /// <summary>
         /// Used to handle the delegates
         /// </summary>

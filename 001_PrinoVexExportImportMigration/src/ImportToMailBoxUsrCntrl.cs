@@ -1,9 +1,12 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.DirectoryServices;
 using PrinoVex.ExportImportMigration;
 using log4net;
+using Redemption;
 
 namespace PrinoVex.ExportImportMigration
 {
@@ -221,6 +224,9 @@ namespace PrinoVex.ExportImportMigration
         /// </summary>
         private void MigrationOptionUsrControl_Load(object sender, EventArgs e)
         {
+            // Next turned these off; the start page shown again turns them on.
+            m_objMainForm.viewLogToolStripMenuItem.Enabled = true;
+            m_objMainForm.productActivateToolStripMenuItem.Enabled = true;
             btnNext.Focus();
             rbtnExportToPst.Checked = true;
         }
@@ -228,6 +234,202 @@ namespace PrinoVex.ExportImportMigration
         /// <summary>
         /// Closing the main form ends the whole wizard, not just this page.
         /// </summary>
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            m_objMainForm.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+    }
+
+    /// <summary>
+    /// Import to Exchange server: each chosen PST file goes into the mailbox whose alias is the
+    /// file's name, the name that the export gives it.
+    /// </summary>
+    public partial class ImportToMailBoxUsrCntrl : UserControl
+    {
+        #region Variables
+        MainForm m_objMainForm;
+        public static ILog m_objLogFile = LogManager.GetLogger("ImportToMailBoxUsrCntrl class");
+        private bool m_bIsDemoVersion;
+        string strSrzFilename = "SerializationImport.txt";
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Label lblServerName;
+        private System.Windows.Forms.TextBox txtServerName;
+        private System.Windows.Forms.Label lblPstFiles;
+        private System.Windows.Forms.ListView lvwPstFiles;
+        private System.Windows.Forms.ColumnHeader colPstFile;
+        private System.Windows.Forms.ColumnHeader colResult;
+        private System.Windows.Forms.Button btnBrowse;
+        private System.Windows.Forms.OpenFileDialog openFileDlg;
+        private System.Windows.Forms.Panel pnlAction;
+        private System.Windows.Forms.Button btnImport;
+        private System.Windows.Forms.Button btnPrevious;
+        private System.Windows.Forms.Button btnCancel;
+        #endregion
+
+        #region EventsAndFuncs
+
+        public ImportToMailBoxUsrCntrl(MainForm p_objMainForm, bool p_bIsDemoVersion)
+        {
+            InitializeComponent();
+            m_objMainForm = p_objMainForm;
+            m_bIsDemoVersion = p_bIsDemoVersion;
+        }
+
+        /// <summary>
+        /// Fills in the server name of the last import.
+        /// </summary>
+        private void ImportToMailBoxUsrCntrl_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                string FilePath = Application.StartupPath + "\\" + strSrzFilename;
+                if (File.Exists(FilePath))
+                {
+                    using (FileStream readerFileStream = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
+                    {
+                        txtServerName.Text = ((SerializationImport)new BinaryFormatter().Deserialize(readerFileStream)).StrSrzServerName;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error("ImportToMailBoxUsrCntrl class ImportToMailBoxUsrCntrl_Load() : " + ex.Message);
+                m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
+            }
+        }
+
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            if (openFileDlg.ShowDialog() != DialogResult.OK)
+                return;
+            lvwPstFiles.Items.Clear();
+            foreach (string strPstFile in openFileDlg.FileNames)
+            {
+                lvwPstFiles.Items.Add(new ListViewItem(new string[] { strPstFile, "" }));
+            }
+        }
+
+        /// <summary>
+        /// Imports each PST file and shows its result beside it, then saves the server name.
+        /// </summary>
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            if (txtServerName.Text == "")
+            {
+                MessageBox.Show("Please enter the server name !!", MessageClass.strAppTitle,
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            if (lvwPstFiles.Items.Count == 0)
+            {
+                MessageBox.Show("Please select the PST files to proceed further.", MessageClass.strAppTitle,
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            if (m_bIsDemoVersion && lvwPstFiles.Items.Count > 1)
+            {
+                MessageBox.Show("Demo version allows only 1 PST file to import.", MessageClass.strAppTitle,
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            foreach (ListViewItem objItem in lvwPstFiles.Items)
+            {
+                Application.DoEvents();
+                objItem.SubItems[1].Text = importPst(objItem.Text);
+            }
+            serialize();
+        }
+
+        /// <summary>
+        /// Copies the folders of one PST file into its mailbox.
+        /// </summary>
+        /// <returns>The number of items imported, or the error</returns>
+        private string importPst(string p_strPstFile)
+        {
+            RDOSession objSession = new RDOSessionClass();
+            try
+            {
+                string strAlias = Path.GetFileNameWithoutExtension(p_strPstFile);
+                objSession.LogonExchangeMailbox(strAlias, txtServerName.Text);
+                RDOExchangeMailboxStore objMailboxStore = null;
+                foreach (RDOExchangeStore objStore in objSession.Stores)
+                {
+                    if (objStore.Name != "Public Folders")
+                        objMailboxStore = (RDOExchangeMailboxStore)objStore;
+                }
+                RDOPstStore objPstStore = objSession.Stores.AddPSTStore(p_strPstFile, 2, strAlias);
+                int iItemCnt = 0;
+                foreach (RDOFolder objFolder in objPstStore.IPMRootFolder.Folders)
+                {
+                    iItemCnt += countItems(objFolder);
+                    objFolder.CopyTo(objMailboxStore.IPMRootFolder);
+                }
+                objPstStore.Remove();
+                return iItemCnt + " items imported";
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error("ImportToMailBoxUsrCntrl class importPst() : " + ex.Message);
+                m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
+                return "Error: " + ex.Message;
+            }
+            finally
+            {
+                objSession.Logoff();
+            }
+        }
+
+        private int countItems(RDOFolder p_objFolder)
+        {
+            int iItemCnt = p_objFolder.Items.Count;
+            foreach (RDOFolder objSubFolder in p_objFolder.Folders)
+            {
+                iItemCnt += countItems(objSubFolder);
+            }
+            return iItemCnt;
+        }
+
+        /// <summary>
+        /// Saves the server name of the last import.
+        /// </summary>
+        private void serialize()
+        {
+            try
+            {
+                SerializationImport objSrzStore = new SerializationImport();
+                objSrzStore.StrSrzServerName = txtServerName.Text;
+                string FilePath = Application.StartupPath + "\\" + strSrzFilename;
+                using (FileStream writerFileStream = new FileStream(FilePath, FileMode.Create, FileAccess.Write))
+                {
+                    new BinaryFormatter().Serialize(writerFileStream, objSrzStore);
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error("ImportToMailBoxUsrCntrl class serialize() : " + ex.Message);
+                m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
+            }
+        }
+
+        private void btnPrevious_Click(object sender, EventArgs e)
+        {
+            m_objMainForm.MainPanel.Controls.Clear();
+            MigrationOptionUsrControl objmigopt = new MigrationOptionUsrControl(m_objMainForm, m_bIsDemoVersion);
+            objmigopt.Dock = DockStyle.Fill;
+            m_objMainForm.MainPanel.Controls.Add(objmigopt);
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             m_objMainForm.Close();

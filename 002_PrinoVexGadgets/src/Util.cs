@@ -1,5 +1,6 @@
 using Microsoft.Win32;
 using System;
+using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Net;
@@ -8,6 +9,7 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using PrinoVex.ExportImportMigration;
 
 namespace PrinoVex.Gadgets
 {
@@ -39,6 +41,7 @@ namespace PrinoVex.Gadgets
         public static void SelectProfile(string caption)
         {
             var frmProfile = new ProfileForm();
+            frmProfile.Text = caption;
             frmProfile.ShowDialog();
 
         }
@@ -122,7 +125,7 @@ namespace PrinoVex.Gadgets
             mail.Body = message;
             mail.BodyEncoding = System.Text.Encoding.UTF8;
 
-            string GmailSMTPServer = ("smtp.gmail.com");
+            string GmailSMTPServer = ConfigurationManager.AppSettings["ActivationMailServer"];
             System.Net.Mail.SmtpClient gmailClient = new System.Net.Mail.SmtpClient();
             gmailClient.Port = 587;
             gmailClient.EnableSsl = true;
@@ -146,7 +149,7 @@ namespace PrinoVex.Gadgets
             mail.Body = emailAddress + Environment.NewLine + productKey + Environment.NewLine + password;
             mail.BodyEncoding = System.Text.Encoding.UTF8;
 
-            string GmailSMTPServer = ("smtp.gmail.com");
+            string GmailSMTPServer = ConfigurationManager.AppSettings["ActivationMailServer"];
             System.Net.Mail.SmtpClient gmailClient = new System.Net.Mail.SmtpClient();
             gmailClient.Port = 587;
             gmailClient.EnableSsl = true;
@@ -161,16 +164,18 @@ namespace PrinoVex.Gadgets
         public static void ShowAboutUs(string productName, string productVersion, string productWebsite)
         {
             var frmAboutUs = new AboutUs();
-            frmAboutUs.ProductName.Text = productName;
-            frmAboutUs.ProductVersion.Text = productVersion;
+            frmAboutUs.lblProductName.Text = productName;
+            frmAboutUs.lblVerison.Text = productVersion;
             if (!string.IsNullOrEmpty(productWebsite))
-                frmAboutUs.ProductWebsite.Text = productWebsite;
+                frmAboutUs.lblLink.Text = productWebsite;
             frmAboutUs.ShowDialog();
         }
 
         public static void DumpLog(Exception ex, log4net.LogManager lmMgr)
         {
-           
+            log4net.ILog objLogFile = log4net.LogManager.GetLogger(typeof(Util));
+            objLogFile.Error("Util DumpLog() : " + ex.Message);
+            objLogFile.Error("Stack Strace ::" + ex.StackTrace);
         }
     }
 }
