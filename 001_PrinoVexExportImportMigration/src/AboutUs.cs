@@ -30,7 +30,7 @@ namespace PrinoVex.ExportImportMigration
         /// </summary>
         private void lblLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor-site.example");
+            PrinoVex.Gadgets.Util.OpenWithDefaultProgram("http://www.vendor-site.example");
         }
 
         protected override void Dispose(bool disposing)

@@ -42,6 +42,7 @@ namespace PrinoVex.ExportImportMigration
             this.pnlForMailboxInfo.SuspendLayout();
             this.pnlAction.SuspendLayout();
             this.SuspendLayout();
+            this.Size = new System.Drawing.Size(720, 480);
             // 
             // tableLayoutPanelOut
             // 
@@ -255,6 +256,7 @@ namespace PrinoVex.ExportImportMigration
             this.pnlAction.Controls.Add(this.btn_Cancel);
             this.pnlAction.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlAction.Name = "pnlAction";
+            this.pnlAction.Size = new System.Drawing.Size(714, 38);
             // 
             // lnklblBack
             // 
@@ -297,7 +299,6 @@ namespace PrinoVex.ExportImportMigration
             // 
             this.Controls.Add(this.tableLayoutPanelOut);
             this.Name = "ExportToPstUsrCntrl";
-            this.Size = new System.Drawing.Size(720, 480);
             this.Load += new System.EventHandler(this.ExportToPstUsrCntrl_Load);
             this.tableLayoutPanelOut.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

@@ -18,6 +18,7 @@ namespace PrinoVex.ExportImportMigration
             this.btnCancel = new System.Windows.Forms.Button();
             this.pnlAction.SuspendLayout();
             this.SuspendLayout();
+            this.Size = new System.Drawing.Size(720, 480);
             // 
             // lblServerName
             // 
@@ -119,7 +120,6 @@ namespace PrinoVex.ExportImportMigration
             this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.pnlAction);
             this.Name = "ImportToMailBoxUsrCntrl";
-            this.Size = new System.Drawing.Size(720, 480);
             this.Load += new System.EventHandler(this.ImportToMailBoxUsrCntrl_Load);
             this.pnlAction.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -55,7 +54,7 @@ namespace PrinoVex.ExportImportMigration
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Process.Start(objAppender.File);
+            Util.OpenWithDefaultProgram(objAppender.File);
         }
 
         private void productActivateToolStripMenuItem_Click(object sender, EventArgs e)

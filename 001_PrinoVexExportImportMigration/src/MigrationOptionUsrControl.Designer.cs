@@ -17,6 +17,7 @@ namespace PrinoVex.ExportImportMigration
             this.pnlMigrationHelp.SuspendLayout();
             this.pnlAction.SuspendLayout();
             this.SuspendLayout();
+            this.Size = new System.Drawing.Size(720, 480);
             // 
             // label1
             // 
@@ -96,7 +97,6 @@ namespace PrinoVex.ExportImportMigration
             this.Controls.Add(this.label1);
             this.Controls.Add(this.pnlAction);
             this.Name = "MigrationOptionUsrControl";
-            this.Size = new System.Drawing.Size(720, 480);
             this.Load += new System.EventHandler(this.MigrationOptionUsrControl_Load);
             this.gbxMigrationOption.ResumeLayout(false);
             this.pnlMigrationHelp.ResumeLayout(false);

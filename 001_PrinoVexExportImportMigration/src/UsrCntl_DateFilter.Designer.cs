@@ -25,6 +25,7 @@ namespace PrinoVex.ExportImportMigration
             this.gbxItems.SuspendLayout();
             this.pnlAction.SuspendLayout();
             this.SuspendLayout();
+            this.Size = new System.Drawing.Size(720, 480);
             // 
             // gbxItems
             // 
@@ -181,7 +182,6 @@ namespace PrinoVex.ExportImportMigration
             this.Controls.Add(this.gbxItems);
             this.Controls.Add(this.pnlAction);
             this.Name = "UsrCntl_DateFilter";
-            this.Size = new System.Drawing.Size(720, 480);
             this.gbxItems.ResumeLayout(false);
             this.pnlAction.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -171,6 +171,18 @@ namespace PrinoVex.Gadgets
             frmAboutUs.ShowDialog();
         }
 
+        /// <summary>
+        /// Hands a file or an address to the system's default program. Mono's shell execute does
+        /// not reach it on Unix, where xdg-open does.
+        /// </summary>
+        internal static void OpenWithDefaultProgram(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
+            else
+                System.Diagnostics.Process.Start(target);
+        }
+
         public static void DumpLog(Exception ex, log4net.LogManager lmMgr)
         {
             log4net.ILog objLogFile = log4net.LogManager.GetLogger(typeof(Util));
