@@ -58,8 +58,8 @@ public class ExportTests : IDisposable
         ExportToPstUsrCntrl objPage = m_objMain.m_ExprttopstUC;
         if (objPage.Parent == null)
             TestHost.Click(m_objMain.m_DatefilterUC, "btnPrevious");
-        if (LogOn(objPage).Count == 0 && Mailboxes(objPage).Count > 0)
-            Mailbox(objPage, p_strAlias).Checked = true;
+        LogOn(objPage);
+        Mailbox(objPage, p_strAlias).Checked = true;
         TestHost.Click(objPage, "btn_Next");
         UsrCntl_DateFilter objFilter = m_objMain.m_DatefilterUC;
         if (p_objChoose != null)

@@ -998,6 +998,7 @@ namespace PrinoVex.ExportImportMigration
             }
         
         }
+
         /// <summary>
         /// Asks for the folder of the PST files, shows the status report with a row per mailbox and
         /// exports each mailbox with its own ExportToPst off the UI thread.
