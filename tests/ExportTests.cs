@@ -106,11 +106,14 @@ public class ExportTests : IDisposable
     {
         ExportToPstUsrCntrl objPage = OpenExportPage();
         LogOn(objPage);
-        TestHost.Field<TreeView>(objPage, "tvwExchDomain").SelectedNode = Mailbox(objPage, "alice");
-        string[] arrCounts = new[] { "lblNumOfFolders", "lblNumOfMails", "lblNumOfContacts", "lblNumOfCalendars", "lblNumofJournals", "lblNumOfTasks", "lblNumOfNotes" }
+        TreeView objTree = TestHost.Field<TreeView>(objPage, "tvwExchDomain");
+        Func<string[]> objCounts = () => new[] { "lblNumOfFolders", "lblNumOfMails", "lblNumOfContacts", "lblNumOfCalendars", "lblNumofJournals", "lblNumOfTasks", "lblNumOfNotes" }
             .Select(l => TestHost.Field<Label>(objPage, l).Text).ToArray();
-        Assert.Equal(new[] { "9", "9", "2", "2", "1", "1", "1" }, arrCounts);
+        objTree.SelectedNode = Mailbox(objPage, "alice");
+        Assert.Equal(new[] { "9", "9", "2", "2", "1", "1", "1" }, objCounts());
         Assert.True(TestHost.Field<Label>(objPage, "lblMailCnt").Visible);
+        objTree.SelectedNode = Mailbox(objPage, "dave");
+        Assert.Equal(Enumerable.Repeat("0", 7), objCounts());
     }
 
     [Fact]

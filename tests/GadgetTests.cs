@@ -31,6 +31,18 @@ public class GadgetTests
     }
 
     [Fact]
+    public void AboutShowsTheNameVersionAndSiteItIsGiven()
+    {
+        string[] arrShown = null;
+        TestHost.Modal(() => Util.ShowAboutUs("Backup", "2.5.1", "http://www.example.org"), f =>
+        {
+            arrShown = new[] { "lblProductName", "lblVerison", "lblLink" }.Select(l => TestHost.Field<Label>(f, l).Text).ToArray();
+            f.Close();
+        });
+        Assert.Equal(new[] { "Backup", "2.5.1", "http://www.example.org" }, arrShown);
+    }
+
+    [Fact]
     public void ActivationRefusesAnEmptyEmailAddressAndAWrongKey()
     {
         List<string> arrAlerts = new List<string>();

@@ -1,5 +1,9 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using log4net.Appender;
 using PrinoVex.ExportImportMigration;
 using Xunit;
 
@@ -23,5 +27,29 @@ public class StartPageTests
         TestHost.Click(objStart, "btnNext");
         Assert.IsType<ImportToMailBoxUsrCntrl>(objMain.MainPanel.Controls.Cast<Control>().Single());
         objMain.Dispose();
+    }
+
+    [Fact]
+    public void ViewLogHandsTheLogFileToTheProgramThatOpensIt()
+    {
+        MainForm objMain = TestHost.Start();
+        string strBin = TestHost.NewFolder();
+        string strSeen = Path.Combine(strBin, "seen");
+        File.WriteAllText(Path.Combine(strBin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + strSeen + ".part && mv " + strSeen + ".part " + strSeen + "\n");
+        Process.Start("chmod", "+x " + Path.Combine(strBin, "xdg-open")).WaitForExit();
+        string strPath = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", strBin + ":" + strPath);
+        try
+        {
+            objMain.viewLogToolStripMenuItem.PerformClick();
+            TestHost.PumpUntil(() => File.Exists(strSeen));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", strPath);
+            objMain.Dispose();
+        }
+        string strLog = log4net.LogManager.GetRepository().GetAppenders().OfType<FileAppender>().Single().File;
+        Assert.Equal(strLog, File.ReadAllText(strSeen).Trim());
     }
 }

@@ -629,6 +629,7 @@ namespace PrinoVex.ExportImportMigration
                     m_iTasksCnt = 0;
                     m_iNotesCnt = 0;
                     m_iJournalCnt = 0;
+                    lblNumOfFolders.Text = lblNumOfMails.Text = lblNumOfContacts.Text = lblNumOfCalendars.Text = lblNumofJournals.Text = lblNumOfTasks.Text = lblNumOfNotes.Text = "0";
 
                     readMailbox(strUserName);
                 }
