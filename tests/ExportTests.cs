@@ -90,6 +90,7 @@ public class ExportTests : IDisposable
         ExportToPstUsrCntrl objPage = OpenExportPage();
         Assert.Empty(LogOn(objPage));
         Assert.Equal(new[] { "alice", "bob", "carol", "dave" }, Mailboxes(objPage).Cast<TreeNode>().Select(n => n.Text).OrderBy(s => s));
+        Assert.True(File.Exists(Path.Combine(Application.StartupPath, "SerializationExport.txt")));
     }
 
     [Fact]
@@ -200,11 +201,26 @@ public class ExportTests : IDisposable
     {
         OpenExportPage();
         string strFolder = TestHost.NewFolder();
-        Export("alice", strFolder, f => TestHost.Field<CheckBox>(f, "chkBxDeleteEmails").Checked = true);
-        XElement objMailbox = XElement.Load(Path.Combine(TestHost.Mailboxes, "localhost", "alice.xml"));
-        Assert.Empty(Subjects(objMailbox, "Inbox").Concat(Subjects(objMailbox, "Inbox\\Projects")).Concat(Subjects(objMailbox, "Sent Items")));
+        string strMailbox = Path.Combine(TestHost.Mailboxes, "localhost", "alice.xml");
+        Export("alice", strFolder, f =>
+        {
+            TestHost.Field<CheckBox>(f, "chkBxMails").Checked = false;
+            TestHost.Field<CheckBox>(f, "chkBxDeleteEmails").Checked = true;
+        });
+        Assert.Equal(4, Subjects(XElement.Load(strMailbox), "Inbox").Count);
+        Assert.Empty(Subjects(XElement.Load(Path.Combine(strFolder, "alice.pst")), "Inbox"));
+        Export("alice", strFolder, f =>
+        {
+            TestHost.Field<CheckBox>(f, "chkBxMails").Checked = true;
+            TestHost.Field<CheckBox>(f, "chkBxDumpster").Checked = true;
+        });
+        XElement objMailbox = XElement.Load(strMailbox);
+        Assert.Empty(objMailbox.Elements("folder").Single(e => (string)e.Attribute("Name") == "Inbox").Descendants("item"));
+        Assert.Empty(Subjects(objMailbox, "Sent Items"));
         Assert.Equal(new[] { "Bob", "Carol" }, Subjects(objMailbox, "Contacts"));
-        Assert.Contains("Kick-off", Subjects(XElement.Load(Path.Combine(strFolder, "alice.pst")), "Inbox\\Projects"));
+        XElement objPst = XElement.Load(Path.Combine(strFolder, "alice(1).pst"));
+        Assert.Contains("Kick-off", Subjects(objPst, "Inbox\\Projects"));
+        Assert.Equal(new[] { "Newsletter", "Spam" }, Subjects(objPst, "Dumpster\\Inbox"));
     }
 
     [Fact]

@@ -46,7 +46,6 @@ namespace PrinoVex.ExportImportMigration
         private Int32 m_iTasksCnt;
         private Int32 m_iNotesCnt;
         int m_iFlgDeleteAftrExport;
-        int m_imailcntfrst;
         // Var to capture and prevent generating dumpster folder if no dumpster items are available - APT2701/Nov2011
         private bool m_bAllowDumpsterItems;
         private String m_strMailboxName, m_strServerName, m_strPathToSave;
@@ -195,15 +194,34 @@ namespace PrinoVex.ExportImportMigration
                     m_objLogFile.Error("ExportToPst Class convertMailboxToPst()[RemovePstFromOutlook] : " + ex.Message);
                     m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
                 }
-                m_objExchSession.Logoff();
-                m_objRdoSession.Logoff();
-                //Release all Resourses
-                releaseResources();
             }
             catch (Exception ex)
             {
                 m_objLogFile.Error("ExportToPst Class convertMailboxToPst() : " + ex.Message);
                 m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
+            }
+            finally
+            {
+                try
+                {
+                    if (m_objExchSession != null)
+                        m_objExchSession.Logoff();
+                }
+                catch (Exception ex)
+                {
+                    m_objLogFile.Error("ExportToPst Class convertMailboxToPst()[Logoff] : " + ex.Message);
+                }
+                try
+                {
+                    if (m_objRdoSession != null)
+                        m_objRdoSession.Logoff();
+                }
+                catch (Exception ex)
+                {
+                    m_objLogFile.Error("ExportToPst Class convertMailboxToPst()[Logoff] : " + ex.Message);
+                }
+                //Release all Resourses
+                releaseResources();
             }
         }
 
@@ -281,6 +299,7 @@ namespace PrinoVex.ExportImportMigration
             {
                 m_objLogFile.Error("ExportToPst Class createPst() : " + ex.Message);
                 m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
+                throw;
             }
         }
 
@@ -723,8 +742,6 @@ namespace PrinoVex.ExportImportMigration
 
                         // For Mails, iterate through deletedItems only - APT2701/Nov2011
                         case (int)rdoItemType.olMailItem:
-                            if (m_iFlgDeleteAftrExport == 1)
-                                m_iMailCnt = m_imailcntfrst;
                             if (m_flagPrevMails == 1)
                                 m_iMailCnt = m_iMailCnt;
                             else
@@ -1147,13 +1164,13 @@ namespace PrinoVex.ExportImportMigration
         {
             try
             {
-                if (m_iFlgDeleteAftrExport == 0)
+                if (m_boolMailsChkBx && m_iFlgDeleteAftrExport == 0)
                 {
                     objFolder.CopyTo(m_objDestinationStore.IPMRootFolder);
                     m_iMailCnt += objFolder.Items.Count;
 
                 }
-                if (m_iFlgDeleteAftrExport == 1)
+                if (m_boolMailsChkBx && m_iFlgDeleteAftrExport == 1)
                 {
                     objFolder.CopyTo(m_objDestinationStore.IPMRootFolder);
                     iterateMailboxFolderDeleteMails_prev(objFolder);
@@ -1165,8 +1182,9 @@ namespace PrinoVex.ExportImportMigration
                     m_iMailCnt += m_objDeletedItems.Count;
                     m_objFirstLevelDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
 
-                    foreach (RDOMail objItem in m_objDeletedItems)
+                    for (int iItem = m_objDeletedItems.Count; iItem > 0; iItem--)
                     {
+                        RDOMail objItem = m_objDeletedItems[iItem];
                         objItem.CopyTo(m_objFirstLevelDestFolder);
                         if (m_iFlgDeleteAftrExport == 1)
                         {
@@ -1188,7 +1206,7 @@ namespace PrinoVex.ExportImportMigration
         {
             try
             {
-                m_imailcntfrst += p_objFolder.Items.Count;
+                m_iMailCnt += p_objFolder.Items.Count;
                 int i = p_objFolder.Items.Count;
                 for (int Cnt = i; Cnt > 0; Cnt--)
                 {

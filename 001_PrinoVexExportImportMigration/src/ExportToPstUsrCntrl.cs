@@ -205,6 +205,8 @@ namespace PrinoVex.ExportImportMigration
                 arrMailBoxes.Clear();
                 tvwExchDomain.Nodes.Clear();
                 m_objLogFile.Error("rdosession started");
+                if (m_objRdoSession != null)
+                    m_objRdoSession.Logoff();
                 m_objRdoSession = new Redemption.RDOSession();
                m_objLogFile.Error("rdosession started stmt 1 completed"); 
                m_objRdoSession.Logon(null, null, null, null, null, null);
@@ -290,7 +292,7 @@ namespace PrinoVex.ExportImportMigration
                         }
                         m_objLogFile.Error("ExportToPstUsrCntrl class serverQuerry_New() (Inner): " + ex.Message);
                         m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
-                        return;
+                        continue;
                     }
                     #endregion
                 }//Closing foreach
@@ -370,7 +372,7 @@ namespace PrinoVex.ExportImportMigration
                 {
                     DirectoryEntry mb = sr.GetDirectoryEntry();
 
-                    if (mb.Properties["mail"].Value != null)
+                    if (mb.Properties["mail"].Value != null && mb.Properties["mailnickname"].Value != null)
                     {
                         Application.DoEvents();
                         TreeNode objNode = new TreeNode(mb.Properties["mailnickname"].Value.ToString());
@@ -649,7 +651,8 @@ namespace PrinoVex.ExportImportMigration
         {
             try
             {
-                m_objExchSession = new Redemption.RDOSession();
+                if (m_objExchSession == null)
+                    m_objExchSession = new Redemption.RDOSession();
                 // First LogOff
                 if (m_objExchSession.LoggedOn)
                 {

@@ -10,17 +10,20 @@ namespace Redemption
     public class RDOItems : IEnumerable
     {
         private readonly RDOStore m_objStore;
-        private readonly List<XElement> m_arrItems;
+        private readonly IEnumerable<XElement> m_arrItems;
 
+        /// <summary>
+        /// p_arrItems is read anew at each use: the collection is live, as in the COM library.
+        /// </summary>
         internal RDOItems(RDOStore p_objStore, IEnumerable<XElement> p_arrItems)
         {
             m_objStore = p_objStore;
-            m_arrItems = p_arrItems.ToList();
+            m_arrItems = p_arrItems;
         }
 
         public int Count
         {
-            get { return m_arrItems.Count; }
+            get { return m_arrItems.Count(); }
         }
 
         /// <summary>
@@ -28,7 +31,7 @@ namespace Redemption
         /// </summary>
         public RDOMail this[int Index]
         {
-            get { return Wrap(m_arrItems[Index - 1]); }
+            get { return Wrap(m_arrItems.ElementAt(Index - 1)); }
         }
 
         /// <summary>
@@ -45,9 +48,14 @@ namespace Redemption
             return new RDOMail(m_objStore, p_objItem);
         }
 
+        /// <summary>
+        /// Goes by position, as the COM enumerator does: deleting the current item moves the next
+        /// one into its place, and the enumerator passes over it.
+        /// </summary>
         public IEnumerator GetEnumerator()
         {
-            return m_arrItems.Select(Wrap).ToArray().GetEnumerator();
+            for (int i = 1; i <= Count; i++)
+                yield return this[i];
         }
     }
 
