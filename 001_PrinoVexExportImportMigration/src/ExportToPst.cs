@@ -202,26 +202,28 @@ namespace PrinoVex.ExportImportMigration
             }
             finally
             {
-                try
-                {
-                    if (m_objExchSession != null)
-                        m_objExchSession.Logoff();
-                }
-                catch (Exception ex)
-                {
-                    m_objLogFile.Error("ExportToPst Class convertMailboxToPst()[Logoff] : " + ex.Message);
-                }
-                try
-                {
-                    if (m_objRdoSession != null)
-                        m_objRdoSession.Logoff();
-                }
-                catch (Exception ex)
-                {
-                    m_objLogFile.Error("ExportToPst Class convertMailboxToPst()[Logoff] : " + ex.Message);
-                }
+                logoff(m_objExchSession);
+                logoff(m_objRdoSession);
                 //Release all Resourses
                 releaseResources();
+            }
+        }
+
+
+        /// <summary>
+        /// Method to log off a session, if one was made; a failure is only logged
+        /// </summary>
+        private void logoff(RDOSession p_objSession)
+        {
+            try
+            {
+                if (p_objSession != null)
+                    p_objSession.Logoff();
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error("ExportToPst Class logoff() : " + ex.Message);
+                m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
             }
         }
 
