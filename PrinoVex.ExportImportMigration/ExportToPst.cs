@@ -34,7 +34,7 @@ namespace PrinoVex.ExportImportMigration
         public delegate void UpdateNotesDelegate(string strStatus, string strMailboxName);
         public delegate void UpdateMailDelegate(string strStatus, string strMailboxName);
         public delegate void RemoveRowDelegate(string strMailboxName);
-        int m_flagPrevMails;
+        int m_flagMailsSearched;
 
         // Unicode format of the created pst file
         private const Int32 c_iPstFormatUnicode = 2;
@@ -61,9 +61,9 @@ namespace PrinoVex.ExportImportMigration
         private RDOSearchFolder m_newSearchFolder;
         private RDOFolder m_objFirstLevelDestFolder;
         private RDODeletedItems m_objDeletedItems;
-        private RDOFolder m_obj_mailbox;
+        private RDOFolder m_objMailboxRootFolder;
         public bool m_boolNotesChkBx;
-        public bool BoolNotesChkBx1
+        public bool BoolNotesChkBx
         {
             get { return m_boolNotesChkBx; }
             set { m_boolNotesChkBx = value; }
@@ -276,25 +276,25 @@ namespace PrinoVex.ExportImportMigration
         /// <param name="p_strMailBoxName"></param>
         private void createPst(string p_strMailBoxName)
         {
-            string objNewPstName = null;
+            string strNewPstName = null;
 
             try
             {
                 m_objRdoSession = new RDOSessionClass();
-                objNewPstName = p_strMailBoxName;
-                string strPstPath = System.IO.Path.Combine(m_strPathToSave, objNewPstName + ".pst");
+                strNewPstName = p_strMailBoxName;
+                string strPstPath = System.IO.Path.Combine(m_strPathToSave, strNewPstName + ".pst");
 
                 //Pst Name Changes
                 //Renamed Pst name if its alreay created in the path
                 if (System.IO.File.Exists(strPstPath))
                 {
-                    objNewPstName = getNewPstName(m_strPathToSave, objNewPstName);
-                    strPstPath = System.IO.Path.Combine(m_strPathToSave, objNewPstName + ".pst");
+                    strNewPstName = getNewPstName(m_strPathToSave, strNewPstName);
+                    strPstPath = System.IO.Path.Combine(m_strPathToSave, strNewPstName + ".pst");
                 }
 
                 m_objRdoSession.Logon(null, null, null, null, null, null);
 
-                m_objDestinationStore = (RDOPstStore)m_objRdoSession.Stores.AddPSTStore(strPstPath, (object)c_iPstFormatUnicode, objNewPstName);
+                m_objDestinationStore = (RDOPstStore)m_objRdoSession.Stores.AddPSTStore(strPstPath, (object)c_iPstFormatUnicode, strNewPstName);
                 m_objDestinationStore.ValidateIPMTree();
             }
             catch (Exception ex)
@@ -399,23 +399,23 @@ namespace PrinoVex.ExportImportMigration
         /// Method to check whether the input folder exists or not
         /// </summary>
         /// <param name="p_objFolder">folder to check</param>
-        /// <param name="f_strFolderToSearch">strName of the folder to check</param>
-        /// <param name="f_strFolderPath">strPath of the folder to check</param>
-        public void getFolderInstance(RDOFolder p_objFolder, string f_strFolderToSearch, string f_strFolderPath)
+        /// <param name="p_strFolderToSearch">strName of the folder to check</param>
+        /// <param name="p_strFolderPath">strPath of the folder to check</param>
+        public void getFolderInstance(RDOFolder p_objFolder, string p_strFolderToSearch, string p_strFolderPath)
         {
             try
             {
-                int iIntCnt = p_objFolder.Folders.Count;
-                for (int i = 1; i <= iIntCnt; i++)
+                int iFolderCnt = p_objFolder.Folders.Count;
+                for (int i = 1; i <= iFolderCnt; i++)
                 {
                     RDOFolder2 objExchangeFolder = (RDOFolder2)p_objFolder.Folders[i];
                     string strFolderPath = objExchangeFolder.FolderPath;
                     strFolderPath = strFolderPath.Replace(m_objDestinationStore.Name, "");
                     strFolderPath = strFolderPath.Replace("%2F", "/");
 
-                    if (objExchangeFolder.Name.Equals(f_strFolderToSearch, StringComparison.OrdinalIgnoreCase))
+                    if (objExchangeFolder.Name.Equals(p_strFolderToSearch, StringComparison.OrdinalIgnoreCase))
                     {
-                        if (strFolderPath.Equals(f_strFolderPath, StringComparison.OrdinalIgnoreCase))
+                        if (strFolderPath.Equals(p_strFolderPath, StringComparison.OrdinalIgnoreCase))
                         {
                             m_objDestPSTFolder = (RDOFolder)objExchangeFolder;
                             break;
@@ -423,7 +423,7 @@ namespace PrinoVex.ExportImportMigration
                     }
                     if (objExchangeFolder.Folders.Count > 0)
                     {
-                        getFolderInstance((RDOFolder)objExchangeFolder, f_strFolderToSearch, f_strFolderPath);
+                        getFolderInstance((RDOFolder)objExchangeFolder, p_strFolderToSearch, p_strFolderPath);
                     }
                 }
             }
@@ -641,12 +641,12 @@ namespace PrinoVex.ExportImportMigration
         /// </summary>
         /// <param name="p_objParentFolder">Source: Current folder</param>
         /// <param name="p_DestParentFolder">Destnation: current folder</param>
-        /// <param name="m_bAllowDumpsterItems">Status, to export dumpster or not</param>
-        private void getSubFolderItemCount(RDOFolder p_objParentFolder, RDOFolder p_DestParentFolder, bool m_bAllowDumpsterItems)
+        /// <param name="p_bAllowDumpsterItems">Status, to export dumpster or not</param>
+        private void getSubFolderItemCount(RDOFolder p_objParentFolder, RDOFolder p_DestParentFolder, bool p_bAllowDumpsterItems)
         {
             try
             {
-                RDOFolder t_objFolder = null;
+                RDOFolder objDestFolder = null;
                 foreach (RDOFolder objFolder in p_objParentFolder.Folders)
                 {
                     switch (objFolder.DefaultItemType)
@@ -654,15 +654,15 @@ namespace PrinoVex.ExportImportMigration
                         // For Contacts, iterate through deletedItems only - APT2701/Nov2011
                         case (int)rdoItemType.olContactItem:
                             m_iContactCnt += objFolder.Items.Count;
-                            if (m_bAllowDumpsterItems)
+                            if (p_bAllowDumpsterItems)
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iContactCnt += m_objDeletedItems.Count;
-                                t_objFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderContacts);
+                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderContacts);
 
                                 foreach (RDOContactItem objItem in m_objDeletedItems)
                                 {
-                                    objItem.CopyTo(t_objFolder);
+                                    objItem.CopyTo(objDestFolder);
                                 }
                             }
                             break;
@@ -671,15 +671,15 @@ namespace PrinoVex.ExportImportMigration
                         // For Calendar, iterate through deletedItems only - APT2701/Nov2011
                         case (int)rdoItemType.olAppointmentItem:
                             m_iCalenderCnt += objFolder.Items.Count;
-                            if (m_bAllowDumpsterItems)
+                            if (p_bAllowDumpsterItems)
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iCalenderCnt += m_objDeletedItems.Count;
-                                t_objFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderCalendar);
+                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderCalendar);
 
                                 foreach (RDOAppointmentItem objItem in m_objDeletedItems)
                                 {
-                                    objItem.CopyTo(t_objFolder);
+                                    objItem.CopyTo(objDestFolder);
                                 }
                             }
                             break;
@@ -688,15 +688,15 @@ namespace PrinoVex.ExportImportMigration
                         // For Journal, iterate through deletedItems only - APT2701/Nov2011
                         case (int)rdoItemType.olJournalItem:
                             m_iJournalCnt += objFolder.Items.Count;
-                            if (m_bAllowDumpsterItems)
+                            if (p_bAllowDumpsterItems)
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iJournalCnt += m_objDeletedItems.Count;
-                                t_objFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderJournal);
+                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderJournal);
 
                                 foreach (RDOJournalItem objItem in m_objDeletedItems)
                                 {
-                                    objItem.CopyTo(t_objFolder);
+                                    objItem.CopyTo(objDestFolder);
                                 }
                             }
                             break;
@@ -707,15 +707,15 @@ namespace PrinoVex.ExportImportMigration
                         // For Tasks, iterate through deletedItems only - APT2701/Nov2011
                         case (int)rdoItemType.olTaskItem:
                             m_iTasksCnt += objFolder.Items.Count;
-                            if (m_bAllowDumpsterItems)
+                            if (p_bAllowDumpsterItems)
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iTasksCnt += m_objDeletedItems.Count;
-                                t_objFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderTasks);
+                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderTasks);
 
                                 foreach (RDOTaskItem objItem in m_objDeletedItems)
                                 {
-                                    objItem.CopyTo(t_objFolder);
+                                    objItem.CopyTo(objDestFolder);
                                 }
                             }
                             break;
@@ -726,15 +726,15 @@ namespace PrinoVex.ExportImportMigration
                         // For Notes, iterate through deletedItems only - APT2701/Nov2011
                         case (int)rdoItemType.olNoteItem:
                             m_iNotesCnt += objFolder.Items.Count;
-                            if (m_bAllowDumpsterItems)
+                            if (p_bAllowDumpsterItems)
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iNotesCnt += m_objDeletedItems.Count;
-                                t_objFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderNotes);
+                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderNotes);
 
                                 foreach (RDONoteItem objItem in m_objDeletedItems)
                                 {
-                                    objItem.CopyTo(t_objFolder);
+                                    objItem.CopyTo(objDestFolder);
                                 }
                             }
                             break;
@@ -744,19 +744,19 @@ namespace PrinoVex.ExportImportMigration
 
                         // For Mails, iterate through deletedItems only - APT2701/Nov2011
                         case (int)rdoItemType.olMailItem:
-                            if (m_flagPrevMails == 1)
+                            if (m_flagMailsSearched == 1)
                                 m_iMailCnt = m_iMailCnt;
                             else
                                 m_iMailCnt += objFolder.Items.Count;
 
-                            if (m_bAllowDumpsterItems)
+                            if (p_bAllowDumpsterItems)
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iMailCnt += m_objDeletedItems.Count;
-                                t_objFolder = (RDOFolder)p_DestParentFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
+                                objDestFolder = (RDOFolder)p_DestParentFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
                                 foreach (RDOMail objItem in m_objDeletedItems)
                                 {
-                                    objItem.CopyTo(t_objFolder);
+                                    objItem.CopyTo(objDestFolder);
                                 }
                             }
                             break;
@@ -767,7 +767,7 @@ namespace PrinoVex.ExportImportMigration
                     }
                     if (objFolder.Folders.Count > 0)
                     {
-                        getSubFolderItemCount(objFolder, t_objFolder, m_bAllowDumpsterItems);
+                        getSubFolderItemCount(objFolder, objDestFolder, p_bAllowDumpsterItems);
                     }
                 }
             }
@@ -1062,13 +1062,13 @@ namespace PrinoVex.ExportImportMigration
         /// Method to connect to mailbox and export all items available in all folders
         /// </summary>
         /// <param name="p_strMailboxName">Mailbox name to export for</param>
-        /// <param name="m_bAllowDumpsterItems">Status true to export dumpster items</param>
-        private void logonToExchangeMailbox(string p_strMailboxName, bool m_bAllowDumpsterItems)
+        /// <param name="p_bAllowDumpsterItems">Status true to export dumpster items</param>
+        private void logonToExchangeMailbox(string p_strMailboxName, bool p_bAllowDumpsterItems)
         {
             m_iFlgDeleteAftrExport = 0;
             try
             {
-                int m_iFlg_prev = 0;
+                int iFlgMailsExported = 0;
 
 
                 if (m_boolDeleteEmailsChkBx)
@@ -1083,8 +1083,6 @@ namespace PrinoVex.ExportImportMigration
                 {
                     if (objStore.Name != "Public Folders")
                     {
-                        Int32 m_bCnt = 0;
-
                         m_objExchMailBoxStore = (RDOExchangeMailboxStore)objStore;
 
                         m_objStatusReport.Invoke(new UpdateMailDelegate(updateMailsStatus), new object[] { "Processing", p_strMailboxName });
@@ -1100,25 +1098,23 @@ namespace PrinoVex.ExportImportMigration
                         }
 
                         m_newSearchFolder = objSearchRootFolder.Folders.AddSearchFolder("Mail Migration", null);
-                        m_obj_mailbox = m_objExchMailBoxStore.IPMRootFolder;
+                        m_objMailboxRootFolder = m_objExchMailBoxStore.IPMRootFolder;
 
                         foreach (RDOFolder objFolder in m_objExchMailBoxStore.IPMRootFolder.Folders)
                         {
-                            m_bCnt += 1;
-
                             switch (objFolder.DefaultItemType)
                             {
                                 case (int)rdoItemType.olMailItem:
                                     if (m_blchkbxRecvdIntrvl == false)
                                     {
-                                        ExportMails_prev(objFolder);
-                                        m_iFlg_prev = 1;
+                                        ExportMailFolder(objFolder);
+                                        iFlgMailsExported = 1;
                                     }
 
-                                    if (m_iFlg_prev == 0)
+                                    if (iFlgMailsExported == 0)
                                     {
                                         ExportMails(objFolder);
-                                        m_iFlg_prev = 1;
+                                        iFlgMailsExported = 1;
                                     }
                                     break;
 
@@ -1127,7 +1123,7 @@ namespace PrinoVex.ExportImportMigration
                             }
                             if (objFolder.Folders.Count > 0)
                             {
-                                getSubFolderItemCount(objFolder, m_objFirstLevelDestFolder, m_bAllowDumpsterItems);
+                                getSubFolderItemCount(objFolder, m_objFirstLevelDestFolder, p_bAllowDumpsterItems);
                             }
                         }
 
@@ -1162,7 +1158,7 @@ namespace PrinoVex.ExportImportMigration
             }
         }
 
-        private void ExportMails_prev(RDOFolder objFolder)
+        private void ExportMailFolder(RDOFolder objFolder)
         {
             try
             {
@@ -1175,7 +1171,7 @@ namespace PrinoVex.ExportImportMigration
                 if (m_boolMailsChkBx && m_iFlgDeleteAftrExport == 1)
                 {
                     objFolder.CopyTo(m_objDestinationStore.IPMRootFolder);
-                    iterateMailboxFolderDeleteMails_prev(objFolder);
+                    iterateMailboxFolderDeleteMails(objFolder);
                 }
 
                 if (m_bAllowDumpsterItems)
@@ -1197,30 +1193,29 @@ namespace PrinoVex.ExportImportMigration
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("ExportToPst Class ExportMails_prev() : " + ex.Message);
+                m_objLogFile.Error("ExportToPst Class ExportMailFolder() : " + ex.Message);
                 m_objLogFile.Error("Stack Strace : " + ex.StackTrace);
             }
 
         }
 
 
-        private void iterateMailboxFolderDeleteMails_prev(RDOFolder p_objFolder)
+        private void iterateMailboxFolderDeleteMails(RDOFolder p_objFolder)
         {
             try
             {
                 m_iMailCnt += p_objFolder.Items.Count;
-                int i = p_objFolder.Items.Count;
-                for (int Cnt = i; Cnt > 0; Cnt--)
+                for (int iItem = p_objFolder.Items.Count; iItem > 0; iItem--)
                 {
-                    RDOMail mail_item = p_objFolder.Items[Cnt];
-                    mail_item.Delete(rdoDeleteFlags.dfHardDelete);
+                    RDOMail objMailItem = p_objFolder.Items[iItem];
+                    objMailItem.Delete(rdoDeleteFlags.dfHardDelete);
                 }
                 foreach (RDOFolder objFolder in p_objFolder.Folders)
-                    iterateMailboxFolderDeleteMails_prev(objFolder);
+                    iterateMailboxFolderDeleteMails(objFolder);
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("ExportToPst class iterateMailboxFolderDeleteMails_prev() : " + ex.Message);
+                m_objLogFile.Error("ExportToPst class iterateMailboxFolderDeleteMails() : " + ex.Message);
                 m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
             }
         }
@@ -1233,7 +1228,7 @@ namespace PrinoVex.ExportImportMigration
         {
             try
             {
-                m_flagPrevMails = 1;
+                m_flagMailsSearched = 1;
                 string strSearchCriteria = null;
                 if (m_boolMailsChkBx)
                 {
@@ -1243,16 +1238,16 @@ namespace PrinoVex.ExportImportMigration
 
                     string strMessageClass = null;
                     string[] lstMessageClasses = null;
-                    string strDate_Custom = null;
+                    string strDateCriteria = null;
 
                     // Received Interval
                     if (m_blchkbxRecvdIntrvl == true)
                     {
-                        strDate_Custom = "((ReceivedTime>= '" + m_strDateFrom.Replace("'", "''") + "')   and  ( ReceivedTime <= '" + m_strDateTo.Replace("'", "''") + "'))";
+                        strDateCriteria = "((ReceivedTime>= '" + m_strDateFrom.Replace("'", "''") + "')   and  ( ReceivedTime <= '" + m_strDateTo.Replace("'", "''") + "'))";
                     }
                     else
                     {
-                        strDate_Custom = null;
+                        strDateCriteria = null;
                         m_strDateFrom = null;
                         m_strDateTo = null;
                     }
@@ -1273,9 +1268,9 @@ namespace PrinoVex.ExportImportMigration
 
                     strSearchCriteria = strMessageClass;
 
-                    if (strDate_Custom != null)
+                    if (strDateCriteria != null)
                     {
-                        strSearchCriteria = strMessageClass + " AND " + strDate_Custom;
+                        strSearchCriteria = strMessageClass + " AND " + strDateCriteria;
                     }
 
                     ((RDOFolderSearchCriteria)m_newSearchFolder.SearchCriteria).AsSQL = strSearchCriteria;
@@ -1289,39 +1284,36 @@ namespace PrinoVex.ExportImportMigration
 
                     m_iMailCnt = m_newSearchFolder.Items.Count;
 
-                    Int32 m_iCnt = m_newSearchFolder.Items.Count;
-
                     // Sender Address Empty Email's Have Been Skipped - APT1931
-                    for (int j = m_iCnt; j > 0; j--)
+                    for (int j = m_newSearchFolder.Items.Count; j > 0; j--)
                     {
                         try
                         {
-                            RDOMail mail_item = m_newSearchFolder.Items[j];
-                            RDOFolder2 objSource = (RDOFolder2)mail_item.Parent;
+                            RDOMail objMailItem = m_newSearchFolder.Items[j];
+                            RDOFolder2 objSource = (RDOFolder2)objMailItem.Parent;
                             string folderPath = objSource.FolderPath;
-                            RDOFolder t_objFolder = null;
-                            t_objFolder = createFolders(m_objDestinationStore.IPMRootFolder, folderPath, (int)rdoDefaultFolders.olFolderInbox);
+                            RDOFolder objDestFolder = createFolders(m_objDestinationStore.IPMRootFolder, folderPath, (int)rdoDefaultFolders.olFolderInbox);
 
-                            if (t_objFolder == null)
+                            if (objDestFolder == null)
                             {
-                                mail_item.Sent = true;
-                                mail_item.Save();
-                                RDOFolder objfolderNew = m_obj_mailbox.Folders.Add(objSource.Name, rdoDefaultFolders.olFolderInbox);
-                                mail_item.CopyTo(objfolderNew);
+                                objMailItem.Sent = true;
+                                objMailItem.Save();
+                                RDOFolder objfolderNew = m_objMailboxRootFolder.Folders.Add(objSource.Name, rdoDefaultFolders.olFolderInbox);
+                                objMailItem.CopyTo(objfolderNew);
                             }
 
                             if (m_iFlgDeleteAftrExport == 1)
                             {
-                                mail_item.Sent = true;
-                                mail_item.Save();
-                                mail_item.CopyTo(t_objFolder);
-                                mail_item.Delete(rdoDeleteFlags.dfHardDelete);
+                                objMailItem.Sent = true;
+                                objMailItem.Save();
+                                objMailItem.CopyTo(objDestFolder);
+                                objMailItem.Delete(rdoDeleteFlags.dfHardDelete);
                             }
                             else
                             {
-                                mail_item.Sent = true;
-                                mail_item.Save();
-                                mail_item.CopyTo(t_objFolder);
+                                objMailItem.Sent = true;
+                                objMailItem.Save();
+                                objMailItem.CopyTo(objDestFolder);
                             }
                         }
                         catch (Exception ex)

@@ -51,7 +51,7 @@ namespace PrinoVex.ExportImportMigration
             p_objExport.BoolCalendarsChkBx = chkBxCalendars.Checked;
             p_objExport.BoolJournalsChkBx = chkBxJournals.Checked;
             p_objExport.BoolTasksChkBx = chkBxTasks.Checked;
-            p_objExport.BoolNotesChkBx1 = chkBxNotes.Checked;
+            p_objExport.BoolNotesChkBx = chkBxNotes.Checked;
             p_objExport.BoolDeleteEmailsChkBx = chkBxDeleteEmails.Checked;
             p_objExport.BlchkbxRecvdIntrvl = chkbxRecvdIntrvl.Checked;
             p_objExport.StrDateFrom = dtpFrom.Value.Date.ToString(CultureInfo.InvariantCulture);
