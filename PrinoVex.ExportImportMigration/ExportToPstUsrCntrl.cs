@@ -58,7 +58,7 @@ namespace PrinoVex.ExportImportMigration
         private string m_strServerName ;
         private string m_strPathToSave;
         TreeNode m_objRootNode;
-        private int m_siNumBusy = 0;
+        private int m_iNumBusy = 0;
         private ManualResetEvent doneEvent;
         private DirectoryEntry objRootEntry;
         private string m_strExchUserName;
@@ -234,12 +234,12 @@ namespace PrinoVex.ExportImportMigration
             //used for domain Query
             try
             {
-                DirectoryEntry objRootEntry1 = new DirectoryEntry("LDAP://" + m_strServerName, m_strExchUserName,
+                DirectoryEntry objDomainEntry = new DirectoryEntry("LDAP://" + m_strServerName, m_strExchUserName,
                         m_strExchPwd, AuthenticationTypes.Secure);
-                DirectorySearcher ds1 = new DirectorySearcher(objRootEntry1);
+                DirectorySearcher objSearcher = new DirectorySearcher(objDomainEntry);
                 Application.DoEvents();
-                ds1.Filter = "(&(objectClass=user)(objectcategory=person))";
-                ds1.FindAll();
+                objSearcher.Filter = "(&(objectClass=user)(objectcategory=person))";
+                objSearcher.FindAll();
             }
             catch (Exception err)
             {
@@ -250,32 +250,31 @@ namespace PrinoVex.ExportImportMigration
                 return;
 
             }
-            serverQuerry_New();
+            queryUserFolder();
 
         }
 
-        private void serverQuerry_New()
+        private void queryUserFolder()
         {
             try
             {
-                DirectoryEntry objRootEntry2 = new DirectoryEntry("LDAP://"+ m_strFullDomainName +"/" + m_strUserFolderName+ "," + m_strDCString + "", m_strExchUserName,m_strExchPwd);
+                DirectoryEntry objUserFolderEntry = new DirectoryEntry("LDAP://"+ m_strFullDomainName +"/" + m_strUserFolderName+ "," + m_strDCString + "", m_strExchUserName,m_strExchPwd);
                 m_objLogFile.Debug(" ------- Get the User List Entry from the domain  ------");
                 m_objLogFile.Debug(" strDomainName : " + m_strFullDomainName);
 
-                TreeNode objNode1;
-                foreach (DirectoryEntry objChild1 in objRootEntry2.Children)
+                TreeNode objNode;
+                foreach (DirectoryEntry objChild in objUserFolderEntry.Children)
                 {
-                    #region
                     try
                     {
                         Application.DoEvents();
-                        if (objChild1.Properties["mail"].Value != null)
+                        if (objChild.Properties["mail"].Value != null)
                         {
                             Application.DoEvents();
-                            objNode1 = new TreeNode(objChild1.Properties["mailnickname"].Value.ToString());
-                            objNode1.SelectedImageIndex = 1;
-                            objNode1.ImageIndex = 1;
-                            m_objRootNode.Nodes.Add(objNode1);
+                            objNode = new TreeNode(objChild.Properties["mailnickname"].Value.ToString());
+                            objNode.SelectedImageIndex = 1;
+                            objNode.ImageIndex = 1;
+                            m_objRootNode.Nodes.Add(objNode);
                             m_objRootNode.ExpandAll();
                             Application.DoEvents();
                         }
@@ -284,25 +283,24 @@ namespace PrinoVex.ExportImportMigration
                     {
                         try
                         {
-                            m_objLogFile.Error("User Name::" + objChild1.Name);
+                            m_objLogFile.Error("User Name::" + objChild.Name);
                         }
                         catch
                         {
                             m_objLogFile.Error("Accessing User Name::");
                         }
-                        m_objLogFile.Error("ExportToPstUsrCntrl class serverQuerry_New() (Inner): " + ex.Message);
+                        m_objLogFile.Error("ExportToPstUsrCntrl class queryUserFolder() (Inner): " + ex.Message);
                         m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
                         continue;
                     }
-                    #endregion
                 }//Closing foreach
                 serialize();
             }
             catch (Exception err)
             {
-                m_objLogFile.Error("ExportToPstUsrCntrl class serverQuerry_New() : " + err.Message);
+                m_objLogFile.Error("ExportToPstUsrCntrl class queryUserFolder() : " + err.Message);
                 m_objLogFile.Error("Stack Strace ::" + err.StackTrace);
-                if (err.Message.ToString().Contains("An invalid dn syntax has been specified."))
+                if (err.Message.Contains("An invalid dn syntax has been specified."))
                 {
                     MessageBox.Show("Invalid folder path.", MessageClass.strAppTitle,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -361,9 +359,9 @@ namespace PrinoVex.ExportImportMigration
             try
             {
                 Application.DoEvents();
-                DirectoryEntry objRootEntry1 = new DirectoryEntry("LDAP://" + m_strServerName, m_strExchUserName,
+                DirectoryEntry objDomainEntry = new DirectoryEntry("LDAP://" + m_strServerName, m_strExchUserName,
                 m_strExchPwd, AuthenticationTypes.Secure);
-                DirectorySearcher ds = new DirectorySearcher(objRootEntry1);
+                DirectorySearcher ds = new DirectorySearcher(objDomainEntry);
 
                 ds.Filter = "(&(objectClass=user)(objectcategory=person))";
                 SearchResultCollection src = ds.FindAll();
@@ -397,7 +395,7 @@ namespace PrinoVex.ExportImportMigration
         /// <summary>
         /// creates DC string from FQDN
         /// </summary>
-        private void createDCString(string FullDomainName, out string p_strDCString, out string p_strDomainDN)
+        private void createDCString(string p_strFullDomainName, out string p_strDCString, out string p_strDomainDN)
         {
             p_strDCString = null;
             p_strDomainDN = null;
@@ -405,10 +403,9 @@ namespace PrinoVex.ExportImportMigration
             try
             {
                 Application.DoEvents();
-                string tempString = FullDomainName;
                 string[] tempDCString;
-                tempDCString = tempString.Split(new char[] { '.' });
-                p_strDomainDN = FullDomainName.Replace("." + tempDCString[tempDCString.Length - 1].ToString() + "", "");
+                tempDCString = p_strFullDomainName.Split(new char[] { '.' });
+                p_strDomainDN = p_strFullDomainName.Replace("." + tempDCString[tempDCString.Length - 1] + "", "");
                 foreach (string str in tempDCString)
                 {
                     sb.Append("DC=" + str + ",");
@@ -458,10 +455,10 @@ namespace PrinoVex.ExportImportMigration
             {
                 Application.DoEvents();
                 DirectoryEntry objLDAP = new DirectoryEntry("LDAP://" + p_strServerName, m_strExchUserName, m_strExchPwd);
-                DirectorySearcher objLDAP1 = new DirectorySearcher(objLDAP);
+                DirectorySearcher objSearcher = new DirectorySearcher(objLDAP);
 
-                objLDAP1.Filter = "objectCategory=Domain";
-                SearchResultCollection objResults = objLDAP1.FindAll();
+                objSearcher.Filter = "objectCategory=Domain";
+                SearchResultCollection objResults = objSearcher.FindAll();
                 foreach (SearchResult objResult in objResults)
                 {
                     ResultPropertyCollection objResultProperties = objResult.Properties;
@@ -664,14 +661,12 @@ namespace PrinoVex.ExportImportMigration
                 RDOExchangeMailboxStore objMailboxStore;
                 foreach (RDOExchangeStore exchStore in m_objExchSession.Stores)
                 {
-                    #region OPTIMISED_CODE
                     Application.DoEvents();
                     if (exchStore.Name != "Public Folders")
                     {
                         objMailboxStore = (RDOExchangeMailboxStore)exchStore;
                         iterateMailboxFolders(objMailboxStore.IPMRootFolder);
                     }
-                    #endregion
                 }
                 // Finaly Logoff
                 m_objExchSession.Logoff();
@@ -804,10 +799,10 @@ namespace PrinoVex.ExportImportMigration
         }
         private int checkDataGridStatus()
         {
-            int iFlagForPendingExportings = 0;
+            int iPendingRowCnt = 0;
             try
             {
-                iFlagForPendingExportings = m_objStatusReport.grdvwCurrent.Rows.Count;
+                iPendingRowCnt = m_objStatusReport.grdvwCurrent.Rows.Count;
             }
             catch (Exception ex)
             {
@@ -815,7 +810,7 @@ namespace PrinoVex.ExportImportMigration
                 m_objLogFile.Error("ExportToPstUsrCntrl class checkDataGridStatus() : " + ex.Message);
                 m_objLogFile.Error("Stack Strace ::" + ex.StackTrace);
             }
-            return iFlagForPendingExportings;
+            return iPendingRowCnt;
         }
 
         private void addErrorRowsToFinalGridView()
@@ -943,7 +938,6 @@ namespace PrinoVex.ExportImportMigration
         {
             try
             {
-                #region
                 Application.DoEvents();
                 string FilePath = Application.StartupPath + "\\" + strSrzFilename;
                 //check for file
@@ -983,10 +977,6 @@ namespace PrinoVex.ExportImportMigration
                     Application.DoEvents();
                     m_objLogFile.Error("filedoesnot exists");
                 }
-
-                #endregion
-
-
             }
             catch (Exception err)
             {
@@ -1018,7 +1008,7 @@ namespace PrinoVex.ExportImportMigration
                 m_objStatusReport = new StatusReport();
                 m_objStatusReport.Show();
                 this.Enabled = false;
-                m_siNumBusy = arrMailBoxes.Count;
+                m_iNumBusy = arrMailBoxes.Count;
                 doneEvent = new ManualResetEvent(false);
                 foreach (string strMailBox in arrMailBoxes)
                 {
@@ -1029,7 +1019,7 @@ namespace PrinoVex.ExportImportMigration
                     ThreadPool.QueueUserWorkItem(delegate
                     {
                         objExportToPst.convertMailboxToPst(strMailBox, m_strPathToSave, m_strServerName, bAllowDumpsterItems);
-                        if (Interlocked.Decrement(ref m_siNumBusy) == 0)
+                        if (Interlocked.Decrement(ref m_iNumBusy) == 0)
                             doneEvent.Set();
                     });
                 }

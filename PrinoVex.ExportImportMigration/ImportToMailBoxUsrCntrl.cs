@@ -160,9 +160,9 @@ namespace PrinoVex.ExportImportMigration
                     m_objMainForm.MainPanel.Controls.Clear();
                     // The export page is kept on the main form so other code can reach it. The
                     // import page has no such reference.
-                    m_objMainForm.m_ExprttopstUC = new ExportToPstUsrCntrl(m_objMainForm, m_bIsDemoVersion);
-                    m_objMainForm.m_ExprttopstUC.Dock = DockStyle.Fill;
-                    m_objMainForm.MainPanel.Controls.Add(m_objMainForm.m_ExprttopstUC);
+                    m_objMainForm.m_ExportToPstUC = new ExportToPstUsrCntrl(m_objMainForm, m_bIsDemoVersion);
+                    m_objMainForm.m_ExportToPstUC.Dock = DockStyle.Fill;
+                    m_objMainForm.MainPanel.Controls.Add(m_objMainForm.m_ExportToPstUC);
                 }
             }
             catch (Exception ex)

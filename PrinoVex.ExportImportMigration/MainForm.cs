@@ -20,7 +20,7 @@ namespace PrinoVex.ExportImportMigration
         public System.Windows.Forms.Panel MainPanel;
 
         // The pages that are kept while the export goes on
-        public ExportToPstUsrCntrl m_ExprttopstUC;
+        public ExportToPstUsrCntrl m_ExportToPstUC;
         public UsrCntl_DateFilter m_DatefilterUC;
         public int m_flagDateFilter;
 

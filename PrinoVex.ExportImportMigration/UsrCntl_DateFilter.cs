@@ -72,7 +72,7 @@ namespace PrinoVex.ExportImportMigration
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            m_objMainForm.m_ExprttopstUC.exportMailboxes(this);
+            m_objMainForm.m_ExportToPstUC.exportMailboxes(this);
         }
 
         /// <summary>
@@ -81,8 +81,8 @@ namespace PrinoVex.ExportImportMigration
         private void btnPrevious_Click(object sender, EventArgs e)
         {
             m_objMainForm.MainPanel.Controls.Clear();
-            m_objMainForm.m_ExprttopstUC.Dock = DockStyle.Fill;
-            m_objMainForm.MainPanel.Controls.Add(m_objMainForm.m_ExprttopstUC);
+            m_objMainForm.m_ExportToPstUC.Dock = DockStyle.Fill;
+            m_objMainForm.MainPanel.Controls.Add(m_objMainForm.m_ExportToPstUC);
             m_objMainForm.m_flagDateFilter = 1;
         }
 

@@ -24,7 +24,7 @@ public class ExportTests : IDisposable
     internal ExportToPstUsrCntrl OpenExportPage()
     {
         TestHost.Click(m_objMain.MainPanel.Controls[0], "btnNext");
-        return m_objMain.m_ExprttopstUC;
+        return m_objMain.m_ExportToPstUC;
     }
 
     internal static List<string> LogOn(ExportToPstUsrCntrl p_objPage, string p_strPassword = "secret")
@@ -55,7 +55,7 @@ public class ExportTests : IDisposable
     /// </summary>
     internal StatusReport Export(string p_strAlias, string p_strFolder, Action<UsrCntl_DateFilter> p_objChoose = null)
     {
-        ExportToPstUsrCntrl objPage = m_objMain.m_ExprttopstUC;
+        ExportToPstUsrCntrl objPage = m_objMain.m_ExportToPstUC;
         if (objPage.Parent == null)
             TestHost.Click(m_objMain.m_DatefilterUC, "btnPrevious");
         LogOn(objPage);
@@ -148,7 +148,7 @@ public class ExportTests : IDisposable
         TestHost.Click(objNewPage, "btn_Next");
         Assert.Equal(new[] { "bob" }, TestHost.Field<System.Collections.ArrayList>(objNewPage, "arrMailBoxes").Cast<string>());
         Assert.Same(m_objMain.m_DatefilterUC, m_objMain.MainPanel.Controls.Cast<Control>().Single());
-        Assert.NotSame(objPage, m_objMain.m_ExprttopstUC);
+        Assert.NotSame(objPage, m_objMain.m_ExportToPstUC);
     }
 
     [Fact]

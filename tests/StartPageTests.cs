@@ -20,7 +20,7 @@ public class StartPageTests
         Assert.IsType<ExportToPstUsrCntrl>(objMain.MainPanel.Controls.Cast<Control>().Single());
         Assert.False(objMain.productActivateToolStripMenuItem.Enabled);
 
-        TestHost.Click(objMain.m_ExprttopstUC, "btn_Previous");
+        TestHost.Click(objMain.m_ExportToPstUC, "btn_Previous");
         objStart = objMain.MainPanel.Controls.Cast<Control>().Single();
         TestHost.Field<RadioButton>(objStart, "rbtnImportToExch").Checked = true;
         Assert.StartsWith(" Import to Exchange server", TestHost.Field<Label>(objStart, "lblMigrationHelp").Text);
