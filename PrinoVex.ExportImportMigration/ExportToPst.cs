@@ -37,7 +37,7 @@ namespace PrinoVex.ExportImportMigration
         int m_flagMailsSearched;
 
         // Unicode format of the created pst file
-        private const Int32 c_iPstFormatUnicode = 2;
+        internal const Int32 c_iPstFormatUnicode = 2;
 
         private Int32 m_iMailCnt;
         private Int32 m_iCalenderCnt;
@@ -294,7 +294,7 @@ namespace PrinoVex.ExportImportMigration
 
                 m_objRdoSession.Logon(null, null, null, null, null, null);
 
-                m_objDestinationStore = (RDOPstStore)m_objRdoSession.Stores.AddPSTStore(strPstPath, (object)c_iPstFormatUnicode, strNewPstName);
+                m_objDestinationStore = m_objRdoSession.Stores.AddPSTStore(strPstPath, c_iPstFormatUnicode, strNewPstName);
                 m_objDestinationStore.ValidateIPMTree();
             }
             catch (Exception ex)
@@ -315,7 +315,7 @@ namespace PrinoVex.ExportImportMigration
         {
             try
             {
-                m_objDumpsterFolder = m_objDestinationStore.IPMRootFolder.Folders.Add("Dumpster", (object)rdoDefaultFolders.olFolderInbox);
+                m_objDumpsterFolder = m_objDestinationStore.IPMRootFolder.Folders.Add("Dumpster", rdoDefaultFolders.olFolderInbox);
             }
             catch (Exception ex)
             {
@@ -375,13 +375,13 @@ namespace PrinoVex.ExportImportMigration
                 for (int i = 3; i < strArrayFolderPath.Length; i++)
                 {
                     m_objDestPSTFolder = null;
-                    string strNextFolder = strArrayFolderPath[i].ToString();
+                    string strNextFolder = strArrayFolderPath[i];
                     strFullPath = strFullPath + "\\" + strNextFolder;
                     getFolderInstance(p_objRootFolder, strNextFolder, strFullPath);
 
                     if (m_objDestPSTFolder == null)
                     {
-                        m_objDestPSTFolder = (RDOFolder)objFolder.Folders.Add(strNextFolder, (object)p_iFolderType);
+                        m_objDestPSTFolder = objFolder.Folders.Add(strNextFolder, p_iFolderType);
                     }
                     objFolder = m_objDestPSTFolder;
                 }
@@ -417,13 +417,13 @@ namespace PrinoVex.ExportImportMigration
                     {
                         if (strFolderPath.Equals(p_strFolderPath, StringComparison.OrdinalIgnoreCase))
                         {
-                            m_objDestPSTFolder = (RDOFolder)objExchangeFolder;
+                            m_objDestPSTFolder = objExchangeFolder;
                             break;
                         }
                     }
                     if (objExchangeFolder.Folders.Count > 0)
                     {
-                        getFolderInstance((RDOFolder)objExchangeFolder, p_strFolderToSearch, p_strFolderPath);
+                        getFolderInstance(objExchangeFolder, p_strFolderToSearch, p_strFolderPath);
                     }
                 }
             }
@@ -461,7 +461,7 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objDeletedItems = (RDODeletedItems)p_objFolder.DeletedItems;
                     m_iContactCnt += m_objDeletedItems.Count;
-                    m_objFirstLevelDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderContacts);
+                    m_objFirstLevelDestFolder = m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderContacts);
 
                     foreach (RDOContactItem objItem in m_objDeletedItems)
                     {
@@ -501,7 +501,7 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objDeletedItems = (RDODeletedItems)p_objFolder.DeletedItems;
                     m_iCalenderCnt += m_objDeletedItems.Count;
-                    m_objFirstLevelDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderCalendar);
+                    m_objFirstLevelDestFolder = m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderCalendar);
 
                     foreach (RDOAppointmentItem objItem in m_objDeletedItems)
                     {
@@ -541,7 +541,7 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objDeletedItems = (RDODeletedItems)p_objFolder.DeletedItems;
                     m_iJournalCnt += m_objDeletedItems.Count;
-                    m_objFirstLevelDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderJournal);
+                    m_objFirstLevelDestFolder = m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderJournal);
 
                     foreach (RDOJournalItem objItem in m_objDeletedItems)
                     {
@@ -579,7 +579,7 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objDeletedItems = (RDODeletedItems)p_objFolder.DeletedItems;
                     m_iTasksCnt += m_objDeletedItems.Count;
-                    m_objFirstLevelDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderTasks);
+                    m_objFirstLevelDestFolder = m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderTasks);
 
                     foreach (RDOTaskItem objItem in m_objDeletedItems)
                     {
@@ -617,7 +617,7 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objDeletedItems = (RDODeletedItems)p_objFolder.DeletedItems;
                     m_iNotesCnt += m_objDeletedItems.Count;
-                    m_objFirstLevelDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderNotes);
+                    m_objFirstLevelDestFolder = m_objDumpsterFolder.Folders.Add(p_objFolder.Name, rdoDefaultFolders.olFolderNotes);
 
                     foreach (RDONoteItem objItem in m_objDeletedItems)
                     {
@@ -658,7 +658,7 @@ namespace PrinoVex.ExportImportMigration
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iContactCnt += m_objDeletedItems.Count;
-                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderContacts);
+                                objDestFolder = m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderContacts);
 
                                 foreach (RDOContactItem objItem in m_objDeletedItems)
                                 {
@@ -675,7 +675,7 @@ namespace PrinoVex.ExportImportMigration
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iCalenderCnt += m_objDeletedItems.Count;
-                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderCalendar);
+                                objDestFolder = m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderCalendar);
 
                                 foreach (RDOAppointmentItem objItem in m_objDeletedItems)
                                 {
@@ -692,7 +692,7 @@ namespace PrinoVex.ExportImportMigration
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iJournalCnt += m_objDeletedItems.Count;
-                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderJournal);
+                                objDestFolder = m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderJournal);
 
                                 foreach (RDOJournalItem objItem in m_objDeletedItems)
                                 {
@@ -711,7 +711,7 @@ namespace PrinoVex.ExportImportMigration
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iTasksCnt += m_objDeletedItems.Count;
-                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderTasks);
+                                objDestFolder = m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderTasks);
 
                                 foreach (RDOTaskItem objItem in m_objDeletedItems)
                                 {
@@ -730,7 +730,7 @@ namespace PrinoVex.ExportImportMigration
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iNotesCnt += m_objDeletedItems.Count;
-                                objDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderNotes);
+                                objDestFolder = m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderNotes);
 
                                 foreach (RDONoteItem objItem in m_objDeletedItems)
                                 {
@@ -753,7 +753,7 @@ namespace PrinoVex.ExportImportMigration
                             {
                                 m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                                 m_iMailCnt += m_objDeletedItems.Count;
-                                objDestFolder = (RDOFolder)p_DestParentFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
+                                objDestFolder = p_DestParentFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
                                 foreach (RDOMail objItem in m_objDeletedItems)
                                 {
                                     objItem.CopyTo(objDestFolder);
@@ -1178,7 +1178,7 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                     m_iMailCnt += m_objDeletedItems.Count;
-                    m_objFirstLevelDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
+                    m_objFirstLevelDestFolder = m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
 
                     for (int iItem = m_objDeletedItems.Count; iItem > 0; iItem--)
                     {
@@ -1330,7 +1330,7 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objDeletedItems = (RDODeletedItems)objFolder.DeletedItems;
                     m_iMailCnt += m_objDeletedItems.Count;
-                    m_objFirstLevelDestFolder = (RDOFolder)m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
+                    m_objFirstLevelDestFolder = m_objDumpsterFolder.Folders.Add(objFolder.Name, rdoDefaultFolders.olFolderInbox);
 
                     foreach (RDOMail objItem in m_objDeletedItems)
                     {

@@ -368,7 +368,7 @@ namespace PrinoVex.ExportImportMigration
                     if (objStore.Name != "Public Folders")
                         objMailboxStore = (RDOExchangeMailboxStore)objStore;
                 }
-                RDOPstStore objPstStore = objSession.Stores.AddPSTStore(p_strPstFile, 2, strAlias);
+                RDOPstStore objPstStore = objSession.Stores.AddPSTStore(p_strPstFile, ExportToPst.c_iPstFormatUnicode, strAlias);
                 int iItemCnt = 0;
                 foreach (RDOFolder objFolder in objPstStore.IPMRootFolder.Folders)
                 {
