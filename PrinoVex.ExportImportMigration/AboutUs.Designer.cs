@@ -5,7 +5,7 @@ namespace PrinoVex.ExportImportMigration
         private void InitializeComponent()
         {
             this.lblProductName = new System.Windows.Forms.Label();
-            this.lblVerison = new System.Windows.Forms.Label();
+            this.lblVersion = new System.Windows.Forms.Label();
             this.lblCopyright = new System.Windows.Forms.Label();
             this.lblLink = new System.Windows.Forms.LinkLabel();
             this.btnOk = new System.Windows.Forms.Button();
@@ -18,11 +18,11 @@ namespace PrinoVex.ExportImportMigration
             this.lblProductName.Location = new System.Drawing.Point(16, 16);
             this.lblProductName.Name = "lblProductName";
             // 
-            // lblVerison
+            // lblVersion
             // 
-            this.lblVerison.AutoSize = true;
-            this.lblVerison.Location = new System.Drawing.Point(16, 44);
-            this.lblVerison.Name = "lblVerison";
+            this.lblVersion.AutoSize = true;
+            this.lblVersion.Location = new System.Drawing.Point(16, 44);
+            this.lblVersion.Name = "lblVersion";
             // 
             // lblCopyright
             // 
@@ -52,7 +52,7 @@ namespace PrinoVex.ExportImportMigration
             this.AcceptButton = this.btnOk;
             this.ClientSize = new System.Drawing.Size(360, 166);
             this.Controls.Add(this.lblProductName);
-            this.Controls.Add(this.lblVerison);
+            this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.lblCopyright);
             this.Controls.Add(this.lblLink);
             this.Controls.Add(this.btnOk);

@@ -10,7 +10,7 @@ namespace PrinoVex.ExportImportMigration
         private System.Windows.Forms.Label lblCopyright;
         private System.Windows.Forms.Button btnOk;
         internal System.Windows.Forms.LinkLabel lblLink;
-        internal System.Windows.Forms.Label lblVerison;
+        internal System.Windows.Forms.Label lblVersion;
 
         public AboutUs()
         {

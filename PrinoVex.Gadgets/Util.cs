@@ -117,55 +117,55 @@ namespace PrinoVex.Gadgets
         {
             MailAddress recEmailAddress = new MailAddress("sales@vendor.example");
             MailAddress from = new MailAddress("activation@vendor.example", "PrinoVex Software");
-            MailAddress cc = new MailAddress("support@vendor.example");
+            MailAddress bcc = new MailAddress("support@vendor.example");
             MailMessage mail = new MailMessage(from, recEmailAddress);
-            mail.Bcc.Add(cc);
+            mail.Bcc.Add(bcc);
             mail.Subject = "Activation:" + emailAddress + " Done.";
             mail.IsBodyHtml = false;
             mail.Body = message;
             mail.BodyEncoding = System.Text.Encoding.UTF8;
 
-            string GmailSMTPServer = ConfigurationManager.AppSettings["ActivationMailServer"];
-            System.Net.Mail.SmtpClient gmailClient = new System.Net.Mail.SmtpClient();
-            gmailClient.Port = 587;
-            gmailClient.EnableSsl = true;
-            gmailClient.UseDefaultCredentials = false;
-            gmailClient.Credentials = new NetworkCredential("activation@vendor.example", "<SMTP_PASSWORD>");
-            gmailClient.Host = GmailSMTPServer;
-            gmailClient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
-            gmailClient.Timeout = int.MaxValue;
-            gmailClient.Send(mail);
+            string smtpServer = ConfigurationManager.AppSettings["ActivationMailServer"];
+            System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient();
+            smtpClient.Port = 587;
+            smtpClient.EnableSsl = true;
+            smtpClient.UseDefaultCredentials = false;
+            smtpClient.Credentials = new NetworkCredential("activation@vendor.example", "<SMTP_PASSWORD>");
+            smtpClient.Host = smtpServer;
+            smtpClient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
+            smtpClient.Timeout = int.MaxValue;
+            smtpClient.Send(mail);
         }
 
         internal static void SendFailedActivation(string emailAddress, string productKey, string password)
         {
             MailAddress recEmailAddress = new MailAddress("sales@vendor.example");
             MailAddress from = new MailAddress("activation@vendor.example", "PrinoVex Software");
-            MailAddress cc = new MailAddress("support@vendor.example");
+            MailAddress bcc = new MailAddress("support@vendor.example");
             MailMessage mail = new MailMessage(from, recEmailAddress);
-            mail.Bcc.Add(cc);
+            mail.Bcc.Add(bcc);
             mail.Subject = "Activation:" + emailAddress + " Failed.";
             mail.IsBodyHtml = false;
             mail.Body = emailAddress + Environment.NewLine + productKey + Environment.NewLine + password;
             mail.BodyEncoding = System.Text.Encoding.UTF8;
 
-            string GmailSMTPServer = ConfigurationManager.AppSettings["ActivationMailServer"];
-            System.Net.Mail.SmtpClient gmailClient = new System.Net.Mail.SmtpClient();
-            gmailClient.Port = 587;
-            gmailClient.EnableSsl = true;
-            gmailClient.UseDefaultCredentials = false;
-            gmailClient.Credentials = new NetworkCredential("activation@vendor.example", "<SMTP_PASSWORD>");
-            gmailClient.Host = GmailSMTPServer;
-            gmailClient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
-            gmailClient.Timeout = int.MaxValue;
-            gmailClient.Send(mail);
+            string smtpServer = ConfigurationManager.AppSettings["ActivationMailServer"];
+            System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient();
+            smtpClient.Port = 587;
+            smtpClient.EnableSsl = true;
+            smtpClient.UseDefaultCredentials = false;
+            smtpClient.Credentials = new NetworkCredential("activation@vendor.example", "<SMTP_PASSWORD>");
+            smtpClient.Host = smtpServer;
+            smtpClient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
+            smtpClient.Timeout = int.MaxValue;
+            smtpClient.Send(mail);
         }
 
         public static void ShowAboutUs(string productName, string productVersion, string productWebsite)
         {
             var frmAboutUs = new AboutUs();
             frmAboutUs.lblProductName.Text = productName;
-            frmAboutUs.lblVerison.Text = productVersion;
+            frmAboutUs.lblVersion.Text = productVersion;
             if (!string.IsNullOrEmpty(productWebsite))
                 frmAboutUs.lblLink.Text = productWebsite;
             frmAboutUs.ShowDialog();

@@ -36,7 +36,7 @@ public class GadgetTests
         string[] arrShown = null;
         TestHost.Modal(() => Util.ShowAboutUs("Backup", "2.5.1", "http://www.example.org"), f =>
         {
-            arrShown = new[] { "lblProductName", "lblVerison", "lblLink" }.Select(l => TestHost.Field<Label>(f, l).Text).ToArray();
+            arrShown = new[] { "lblProductName", "lblVersion", "lblLink" }.Select(l => TestHost.Field<Label>(f, l).Text).ToArray();
             f.Close();
         });
         Assert.Equal(new[] { "Backup", "2.5.1", "http://www.example.org" }, arrShown);
