@@ -68,10 +68,10 @@ namespace PrinoVex.ExportImportMigration
         private string m_strDomainDN;
         private string m_strDCString;
         private int iflgdeserialize = 0;
-        string m_strRdDSrzStore;
+        string m_strReadSrzServerName;
 
-        private SerializationImport m_objrdDSrzStore;
-        SerializationImport obj_wrtSrzStore;
+        private SerializationImport m_objReadSrzStore;
+        SerializationImport m_objWriteSrzStore;
         string strSrzFilename = "SerializationExport.txt";
 
         // Default item types of mailbox folders
@@ -172,9 +172,9 @@ namespace PrinoVex.ExportImportMigration
                 //check for file
                 if (System.IO.File.Exists(FilePath))
                 {
-                    if (m_objrdDSrzStore != null && strtxtBxServerName == m_objrdDSrzStore.StrSrzServerName)
+                    if (m_objReadSrzStore != null && strtxtBxServerName == m_objReadSrzStore.StrSrzServerName)
                     {
-                        objFrmConnect = new LogonForm(m_objrdDSrzStore.StrSrzUserName, m_objrdDSrzStore.StrSrzDomainName);
+                        objFrmConnect = new LogonForm(m_objReadSrzStore.StrSrzUserName, m_objReadSrzStore.StrSrzDomainName);
                         objFrmConnect.ShowDialog();
 
                     }
@@ -330,17 +330,17 @@ namespace PrinoVex.ExportImportMigration
                 Application.DoEvents();
 
                 //storing the details in a serializable object
-                obj_wrtSrzStore = new SerializationImport();
-                obj_wrtSrzStore.StrSrzServerName = m_strServerName;
-                obj_wrtSrzStore.StrSrzUserName = m_strExchUserName;
-                obj_wrtSrzStore.StrSrzDomainName = m_strFullDomainName;
+                m_objWriteSrzStore = new SerializationImport();
+                m_objWriteSrzStore.StrSrzServerName = m_strServerName;
+                m_objWriteSrzStore.StrSrzUserName = m_strExchUserName;
+                m_objWriteSrzStore.StrSrzDomainName = m_strFullDomainName;
                 string FilePath = Application.StartupPath + "\\" + strSrzFilename;
                 FileStream writerFileStream = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
                 BinaryWriter binarywriter = new BinaryWriter(writerFileStream);
                 //write the details to the stream
-                binarywriter.Write(obj_wrtSrzStore.StrSrzServerName ?? string.Empty);
-                binarywriter.Write(obj_wrtSrzStore.StrSrzUserName ?? string.Empty);
-                binarywriter.Write(obj_wrtSrzStore.StrSrzDomainName ?? string.Empty);
+                binarywriter.Write(m_objWriteSrzStore.StrSrzServerName ?? string.Empty);
+                binarywriter.Write(m_objWriteSrzStore.StrSrzUserName ?? string.Empty);
+                binarywriter.Write(m_objWriteSrzStore.StrSrzDomainName ?? string.Empty);
                 binarywriter.Flush();
                 writerFileStream.Close();
                 Application.DoEvents();
@@ -945,28 +945,27 @@ namespace PrinoVex.ExportImportMigration
                 {
                     m_objLogFile.Error("file exists:" + FilePath);
 
-                    m_objrdDSrzStore = new SerializationImport();
                     this.txtServerName.AutoCompleteSource = AutoCompleteSource.CustomSource;
                     this.txtServerName.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                     AutoCompleteStringCollection autotxtBxServer = new AutoCompleteStringCollection();
-                    m_objrdDSrzStore = new SerializationImport();
+                    m_objReadSrzStore = new SerializationImport();
                     FileStream readerFileStream = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
                     BinaryReader binaryreader = new BinaryReader(readerFileStream);
                     try
                     {
-                        m_objrdDSrzStore.StrSrzServerName = binaryreader.ReadString();
-                        m_objrdDSrzStore.StrSrzUserName = binaryreader.ReadString();
-                        m_objrdDSrzStore.StrSrzDomainName = binaryreader.ReadString();
+                        m_objReadSrzStore.StrSrzServerName = binaryreader.ReadString();
+                        m_objReadSrzStore.StrSrzUserName = binaryreader.ReadString();
+                        m_objReadSrzStore.StrSrzDomainName = binaryreader.ReadString();
                     }
                     finally
                     {
                         readerFileStream.Close();
                     }
-                        if (this.txtServerName.Text == m_objrdDSrzStore.StrSrzServerName)
+                        if (this.txtServerName.Text == m_objReadSrzStore.StrSrzServerName)
                         {
-                            m_strRdDSrzStore = m_objrdDSrzStore.StrSrzServerName;
+                            m_strReadSrzServerName = m_objReadSrzStore.StrSrzServerName;
                             Application.DoEvents();
-                            autotxtBxServer.Add(m_strRdDSrzStore);
+                            autotxtBxServer.Add(m_strReadSrzServerName);
                             this.txtServerName.AutoCompleteCustomSource = autotxtBxServer;
                             iflgdeserialize = 1;
                         }
